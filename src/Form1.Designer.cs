@@ -39,6 +39,7 @@ namespace CameraS88
             this.SButton_Start = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.SButton_Dic = new System.Windows.Forms.ToolStripButton();
+            this.SButton_saveimage = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.CBox_CameraList = new System.Windows.Forms.ToolStripComboBox();
             this.SButton_Config = new System.Windows.Forms.ToolStripButton();
@@ -91,6 +92,7 @@ namespace CameraS88
             this.SButton_Start,
             this.toolStripSeparator2,
             this.SButton_Dic,
+            this.SButton_saveimage,
             this.toolStripSeparator3,
             this.CBox_CameraList,
             this.SButton_Config});
@@ -142,6 +144,16 @@ namespace CameraS88
             this.SButton_Dic.Size = new System.Drawing.Size(76, 32);
             this.SButton_Dic.Text = "Register";
             this.SButton_Dic.Click += new System.EventHandler(this.toolStripButton3_Click_1);
+            // 
+            // SButton_saveimage
+            // 
+            this.SButton_saveimage.AutoSize = false;
+            this.SButton_saveimage.Image = ((System.Drawing.Image)(resources.GetObject("SButton_saveimage.Image")));
+            this.SButton_saveimage.ImageTransparentColor = System.Drawing.Color.Lime;
+            this.SButton_saveimage.Name = "SButton_saveimage";
+            this.SButton_saveimage.Size = new System.Drawing.Size(58, 32);
+            this.SButton_saveimage.Text = "Save";
+            this.SButton_saveimage.Click += new System.EventHandler(this.SButton_saveimage_Click);
             // 
             // toolStripSeparator3
             // 
@@ -211,6 +223,7 @@ namespace CameraS88
         private System.Windows.Forms.ToolStripComboBox CBox_CameraList;
         private System.Windows.Forms.Timer timerInterval;
         private System.Windows.Forms.ToolStripButton SButton_Dic;
+        private System.Windows.Forms.ToolStripButton SButton_saveimage;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
 

@@ -100,9 +100,9 @@ namespace CameraS88
                     CBox_CameraList.Items.Add(device.Name);
                 }
 
-                // A saved camera index beyond the devices now present falls back to the first
-                // device.
-                if (CBox_CameraList.Items.Count <= ConfigApp.SelectedCameraIndex)
+                // A saved camera index outside the devices now present (-1 when Config was left
+                // with no device) falls back to the first device.
+                if (CBox_CameraList.Items.Count <= ConfigApp.SelectedCameraIndex || ConfigApp.SelectedCameraIndex < 0)
                 {
                     ConfigApp.SelectedCameraIndex = 0;
                 }

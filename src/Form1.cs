@@ -152,17 +152,15 @@ namespace CameraS88
             }
             else
             {
+                // A camera that has stopped by itself is reset the same way.
                 if (videoSource != null)
                 {
-                    if (videoSource.IsRunning)
-                    {
-                        timerInterval.Enabled = false;
-                        CloseVideoSource();
-                        StatusLabel_Bottom.Text = "Device stopped.";
-                        SButton_Start.Text = "Start";
-                        SButton_Config.Enabled = true;
-                        SButton_Dic.Enabled = false;
-                    }
+                    timerInterval.Enabled = false;
+                    CloseVideoSource();
+                    StatusLabel_Bottom.Text = "Device stopped.";
+                    SButton_Start.Text = "Start";
+                    SButton_Config.Enabled = true;
+                    SButton_Dic.Enabled = false;
                 }
             }
         }
@@ -170,7 +168,8 @@ namespace CameraS88
         private void video_NewFrame(object sender, NewFrameEventArgs eventArgs)
         {
             // NewFrame is raised on the capture thread, not the UI thread. This lock keeps a frame
-            // from overlapping another frame while DicImage and MatchingTable are swapped or read.
+            // from overlapping another frame while DicImage and MatchingTable are swapped or read,
+            // and the UI thread takes it to add or remove areas.
             Monitor.Enter(this);
 
             try
@@ -240,7 +239,7 @@ namespace CameraS88
                 // registered.
                 if (DicImage.Width != videoFrame.Width || DicImage.Height != videoFrame.Height)
                 {
-                    StatusLabel_Bottom.Text = "Register dictionary image!";
+                    BeginInvoke((MethodInvoker)delegate { StatusLabel_Bottom.Text = "Register dictionary image!"; });
                 }
                 else
                 {   // 画像の大きさ == 辞書の大きさ　ならばマッチング開始
@@ -259,9 +258,19 @@ namespace CameraS88
                     // UI thread picks up these changes and sends them.
                     S88List.CheckItems(ConfigApp.BlockThreshold, videoFrame.Width, MatchingSize, ref MatchingTable);
                 }
+                sw.Dispose();
+                videoFrame.Dispose();
 
-                // The PictureBox is set from the capture thread.
-                pictureBox1.Image = originalFrame;
+                // The PictureBox is set on the UI thread, which also releases the frame shown before.
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    Image oldImage = pictureBox1.Image;
+                    pictureBox1.Image = originalFrame;
+                    if (oldImage != null)
+                    {
+                        oldImage.Dispose();
+                    }
+                });
 
             }
             finally
@@ -277,10 +286,10 @@ namespace CameraS88
             {
                 if (videoSource.IsRunning)
                 {
-                    // SignalToStop returns without waiting, so a frame already in progress can
-                    // still finish after this. The reference is cleared only when the source was
-                    // running.
+                    // The frame in progress is waited for, so no frame comes after this. The
+                    // reference is cleared only when the source was running.
                     videoSource.SignalToStop();
+                    videoSource.WaitForStop();
                     videoSource = null;
                 }
             }
@@ -319,6 +328,13 @@ namespace CameraS88
                 ConfigApp.RotateType = cf.cBox_RotateType.SelectedIndex;
                 ConfigApp.UseMonochrome = cf.cBox_Mono.Checked;
                 ConfigApp.SkipFrame = decimal.ToInt32(cf.numUpDown_SkipValue.Value);
+                // The dictionary is read again and processed for the new mode, as at start.
+                if (File.Exists(DicFileName) == true)
+                {
+                    DicImage.Dispose();
+                    DicImage = new Bitmap(DicFileName);
+                    XImages.ImageProcessing(ref DicImage, ConfigApp.UseMonochrome);
+                }
             }
 
             cf.Dispose();
@@ -346,6 +362,12 @@ namespace CameraS88
 
         private void SButton_saveimage_Click(object sender, EventArgs e)
         {
+
+            // Nothing is saved before the first frame is shown.
+            if (pictureBox1.Image == null)
+            {
+                return;
+            }
 
             // SaveFileDialog クラスのインスタンスを作成
             SaveFileDialog sfd = new SaveFileDialog();
@@ -415,7 +437,10 @@ namespace CameraS88
                 newItem.H = decimal.ToInt32(itemEdit.numUpDownH.Value);
                 newItem.S88Address = decimal.ToInt32(itemEdit.numUpDownS88Addr.Value);
                 newItem.Name = itemEdit.tBox_ItemName.Text;
-                S88List.Add(newItem);
+                lock (this)
+                {
+                    S88List.Add(newItem);
+                }
             }
             itemEdit.Dispose();
         }
@@ -541,7 +566,10 @@ namespace CameraS88
             }
             if (e.KeyCode == Keys.Delete && S88List.SelectedS88ItemNo >= 0)
             {
-                S88List.RemoveAt(S88List.SelectedS88ItemNo);
+                lock (this)
+                {
+                    S88List.RemoveAt(S88List.SelectedS88ItemNo);
+                }
                 // The selection is cleared after removal, because the old index would now point at
                 // the next item or past the end.
                 S88List.SelectedS88ItemNo = -1;

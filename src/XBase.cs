@@ -133,6 +133,7 @@ namespace CameraS88
                     inCanvas.DrawString(this[i].S88Address.ToString(), FontDraw, Brushes.Yellow, this[i].X, this[i].Y);
                 }
             }
+            FontDraw.Dispose();
         }
         /// <summary>
         /// S88領域の選択
@@ -269,7 +270,7 @@ namespace CameraS88
     public class MatchItem
     {
         /// <summary>
-        /// Its scale and direction depend on which matching method filled it.
+        /// Larger values mean more change; its scale depends on which matching method filled it.
         /// </summary>
         public int Difference;                      // 差分値
         public bool Matched;                        // 一致フラグ

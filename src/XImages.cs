@@ -245,9 +245,9 @@ namespace CameraS88
                     // Each channel gives 255 times the cosine of the two blocks; the cast sum is
                     // divided by 3 and subtracted from 255, so identical blocks give 0 and larger
                     // values mean more change.
-                    outTable[index].Difference = 255 - (int)((double)aar * 255 / Math.Sqrt((double)ca2r * ta2r)
-                                                            + (double)aag * 255 / Math.Sqrt((double)ca2g * ta2g)
-                                                            + (double)aab * 255 / Math.Sqrt((double)ca2b * ta2b)) / 3;
+                    outTable[index].Difference = 255 - (int)(CalcCorrelation(aar, ta2r, ca2r)
+                                                            + CalcCorrelation(aag, ta2g, ca2g)
+                                                            + CalcCorrelation(aab, ta2b, ca2b)) / 3;
                     index++;
                     ty += 3 * inNSize;
                 }
@@ -297,14 +297,28 @@ namespace CameraS88
                         }
                         sy++;
                     }
-                    // Unlike MatchingColorNCC this is not inverted, so identical blocks give 255.
-                    outTable[index].Difference = (int)((double)ch2 * 255 / Math.Sqrt((double)ca2 * ta2));
+                    // As in MatchingColorNCC, identical blocks give 0 and larger values mean more
+                    // change.
+                    outTable[index].Difference = 255 - (int)CalcCorrelation(ch2, ta2, ca2);
                     index++;
                 }
             }
 
             tp.EndAccess();
             cp.EndAccess();
+        }
+        /// <summary>
+        /// 正規化相関 (255 倍)
+        /// </summary>
+        public static double CalcCorrelation(double inProduct, double inTemplateSquare, double inTargetSquare)
+        {
+            // A block that is all 0 has no direction: two such blocks are the same (255), one
+            // against any other block is no match (0).
+            if (inTemplateSquare == 0 || inTargetSquare == 0)
+            {
+                return inTemplateSquare == inTargetSquare ? 255 : 0;
+            }
+            return inProduct * 255 / Math.Sqrt(inTargetSquare * inTemplateSquare);
         }
         /// <summary>
         /// マッチング領域の描画

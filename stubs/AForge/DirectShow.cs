@@ -39,7 +39,7 @@ namespace AForge.Video.DirectShow
     {
         private string FileName;
         private Thread CaptureThread;
-        private volatile bool StopRequested;
+        private ManualResetEvent StopEvent = new ManualResetEvent(false);
 
         public event NewFrameEventHandler NewFrame;
         public int DesiredFrameRate = 1;
@@ -56,7 +56,7 @@ namespace AForge.Video.DirectShow
 
         public void Start()
         {
-            StopRequested = false;
+            StopEvent.Reset();
             CaptureThread = new Thread(Capture);
             CaptureThread.IsBackground = true;
             CaptureThread.Start();
@@ -67,12 +67,23 @@ namespace AForge.Video.DirectShow
         /// </summary>
         public void SignalToStop()
         {
-            StopRequested = true;
+            StopEvent.Set();
+        }
+
+        /// <summary>
+        /// Returns once the frame in progress, if any, is handled and the thread has ended.
+        /// </summary>
+        public void WaitForStop()
+        {
+            if (CaptureThread != null)
+            {
+                CaptureThread.Join();
+            }
         }
 
         private void Capture()
         {
-            while (!StopRequested)
+            do
             {
                 Bitmap frame = ReadFrame();
                 if (frame != null)
@@ -83,8 +94,8 @@ namespace AForge.Video.DirectShow
                     }
                     frame.Dispose();
                 }
-                Thread.Sleep(1000 / DesiredFrameRate);
             }
+            while (!StopEvent.WaitOne(1000 / DesiredFrameRate));
         }
 
         private Bitmap ReadFrame()

@@ -74,6 +74,30 @@ namespace CameraS88.Tests
         }
 
         [Fact]
+        public void CorrelationGivesUnchangedBlocksNoDifferenceEvenWhenBlack()
+        {
+            Bitmap dic = Scene(false);
+            using (Graphics g = Graphics.FromImage(dic))
+            {
+                g.FillRectangle(Brushes.Black, 0, 0, 32, 16);
+            }
+            Bitmap frame = (Bitmap)dic.Clone();
+            using (Graphics g = Graphics.FromImage(frame))
+            {
+                g.FillRectangle(Brushes.White, 16, 0, 16, 16);
+            }
+            MatchList table = new MatchList();
+            table.NewSize(dic.Width / MatchingSize * (dic.Height / MatchingSize) + 1);
+
+            XImages.MatchingMonoNCC(dic, frame, MatchingSize, ref table);
+            // Black in both, black turned white, unchanged.
+            Assert.Equal(new[] { 0, 255, 0 }, new[] { table[0].Difference, table[1].Difference, table[2].Difference });
+
+            XImages.MatchingColorNCC(dic, frame, MatchingSize, ref table);
+            Assert.Equal(new[] { 0, 255, 0 }, new[] { table[0].Difference, table[1].Difference, table[2].Difference });
+        }
+
+        [Fact]
         public void ImageProcessingMakesColourGreyOnlyInMonochrome()
         {
             Bitmap colour = Scene(true);

@@ -34,7 +34,7 @@ namespace CameraS88
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.StatusLabel_Bottom = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+            this.SButton_Close = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.SButton_Start = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
@@ -87,7 +87,7 @@ namespace CameraS88
             this.toolStrip1.AutoSize = false;
             this.toolStrip1.CanOverflow = false;
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripButton2,
+            this.SButton_Close,
             this.toolStripSeparator1,
             this.SButton_Start,
             this.toolStripSeparator2,
@@ -103,15 +103,15 @@ namespace CameraS88
             this.toolStrip1.TabIndex = 2;
             this.toolStrip1.Text = "toolStrip1";
             // 
-            // toolStripButton2
+            // SButton_Close
             // 
-            this.toolStripButton2.AutoSize = false;
-            this.toolStripButton2.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton2.Image")));
-            this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Lime;
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Size = new System.Drawing.Size(59, 32);
-            this.toolStripButton2.Text = "Close";
-            this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.SButton_Close.AutoSize = false;
+            this.SButton_Close.Image = ((System.Drawing.Image)(resources.GetObject("SButton_Close.Image")));
+            this.SButton_Close.ImageTransparentColor = System.Drawing.Color.Lime;
+            this.SButton_Close.Name = "SButton_Close";
+            this.SButton_Close.Size = new System.Drawing.Size(59, 32);
+            this.SButton_Close.Text = "Close";
+            this.SButton_Close.Click += new System.EventHandler(this.SButton_Close_Click);
             // 
             // toolStripSeparator1
             // 
@@ -127,7 +127,7 @@ namespace CameraS88
             this.SButton_Start.Name = "SButton_Start";
             this.SButton_Start.Size = new System.Drawing.Size(58, 32);
             this.SButton_Start.Text = "Start";
-            this.SButton_Start.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.SButton_Start.Click += new System.EventHandler(this.SButton_Start_Click);
             // 
             // toolStripSeparator2
             // 
@@ -143,7 +143,7 @@ namespace CameraS88
             this.SButton_Dic.Name = "SButton_Dic";
             this.SButton_Dic.Size = new System.Drawing.Size(76, 32);
             this.SButton_Dic.Text = "Register";
-            this.SButton_Dic.Click += new System.EventHandler(this.toolStripButton3_Click_1);
+            this.SButton_Dic.Click += new System.EventHandler(this.SButton_Dic_Click);
             // 
             // SButton_saveimage
             // 
@@ -176,7 +176,7 @@ namespace CameraS88
             this.SButton_Config.Name = "SButton_Config";
             this.SButton_Config.Size = new System.Drawing.Size(72, 32);
             this.SButton_Config.Text = "Config";
-            this.SButton_Config.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.SButton_Config.Click += new System.EventHandler(this.SButton_Config_Click);
             // 
             // timerInterval
             // 
@@ -216,7 +216,7 @@ namespace CameraS88
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel StatusLabel_Bottom;
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripButton toolStripButton2;
+        private System.Windows.Forms.ToolStripButton SButton_Close;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton SButton_Config;
         private System.Windows.Forms.ToolStripButton SButton_Start;

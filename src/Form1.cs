@@ -117,7 +117,7 @@ namespace CameraS88
             }
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void SButton_Start_Click(object sender, EventArgs e)
         {
             if (SButton_Start.Text == "Start")
             {
@@ -295,7 +295,7 @@ namespace CameraS88
             }
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void SButton_Config_Click(object sender, EventArgs e)
         {
             ConfigForm cf = new ConfigForm();
 
@@ -350,7 +350,7 @@ namespace CameraS88
             ConfigApp.SaveToFile(ConfigFileName);
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void SButton_Close_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -385,7 +385,7 @@ namespace CameraS88
             sfd.Dispose();
         }
 
-        private void toolStripButton3_Click_1(object sender, EventArgs e)
+        private void SButton_Dic_Click(object sender, EventArgs e)
         {
             RegisterDic = true;
         }

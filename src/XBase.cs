@@ -43,8 +43,7 @@ namespace CameraS88
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(ConfigData));
                 FileStream fs = new FileStream(inFilename, FileMode.Open);
-                ConfigData data = new ConfigData();
-                data = (ConfigData)serializer.Deserialize(fs);
+                ConfigData data = (ConfigData)serializer.Deserialize(fs);
                 fs.Close();
                 // Fields are copied one by one because an instance cannot replace itself; a new
                 // setting must be added here or it is never loaded.
@@ -253,8 +252,7 @@ namespace CameraS88
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(CameraS88List));
                 FileStream fs = new FileStream(inFilename, FileMode.Open);
-                CameraS88List data = new CameraS88List();
-                data = (CameraS88List)serializer.Deserialize(fs);
+                CameraS88List data = (CameraS88List)serializer.Deserialize(fs);
                 fs.Close();
                 // The items are moved into this instance because it cannot be replaced by the
                 // deserialized one.

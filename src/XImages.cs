@@ -83,7 +83,7 @@ namespace CameraS88
             int siz_x = inTemplateImage.Width / inNSize;
             int siz_y = inTemplateImage.Height / inNSize;
             // Bytes per row at 3 bytes per pixel; the same no-gap rule as in Monochrome applies.
-            int tsy = (inTemplateImage.Width) * 3;
+            int tsy = inTemplateImage.Width * 3;
 
             BitmapPlus tp = new BitmapPlus(inTemplateImage);
             tp.BeginAccess();
@@ -144,7 +144,7 @@ namespace CameraS88
         {
             int siz_x = inTemplateImage.Width / inNSize;
             int siz_y = inTemplateImage.Height / inNSize;
-            int tsy = (inTemplateImage.Width) * 3;
+            int tsy = inTemplateImage.Width * 3;
 
             BitmapPlus tp = new BitmapPlus(inTemplateImage);
             tp.BeginAccess();
@@ -192,7 +192,7 @@ namespace CameraS88
         {
             int siz_x = inTemplateImage.Width / inNSize;
             int siz_y = inTemplateImage.Height / inNSize;
-            int tsy = (inTemplateImage.Width) * 3;
+            int tsy = inTemplateImage.Width * 3;
 
             BitmapPlus tp = new BitmapPlus(inTemplateImage);
             tp.BeginAccess();
@@ -365,12 +365,12 @@ namespace CameraS88
                     byte r = bp.GetPixelIndex(index + 0);
                     byte g = bp.GetPixelIndex(index + 1);
                     byte b = bp.GetPixelIndex(index + 2);
-                    rmax = Math.Max((int)r, rmax);
-                    rmin = Math.Min((int)r, rmin);
-                    gmax = Math.Max((int)g, gmax);
-                    gmin = Math.Min((int)g, gmin);
-                    bmax = Math.Max((int)b, bmax);
-                    bmin = Math.Min((int)b, bmin);
+                    rmax = Math.Max(r, rmax);
+                    rmin = Math.Min(r, rmin);
+                    gmax = Math.Max(g, gmax);
+                    gmin = Math.Min(g, gmin);
+                    bmax = Math.Max(b, bmax);
+                    bmin = Math.Min(b, bmin);
                     index += 3;
                 }
             }

@@ -34,7 +34,7 @@ namespace CameraS88.Properties {
         }
         
         /// <summary>
-        ///   このときう厳密に型指定されたリソース クラスを使用して、すべての検索リソースに対し、
+        ///   厳密に型指定されたこのリソース クラスを使用して、すべての検索リソースに対し、
         ///   現在のスレッドの CurrentUICulture プロパティをオーバーライドします。
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]

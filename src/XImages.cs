@@ -101,7 +101,7 @@ namespace CameraS88
                 int ty = y * inNSize * inTemplateImage.Width * 3;
                 for (int x = 0; x < siz_x; x++)
                 {
-                    int ah = 0;
+                    int ar = 0;
                     int ag = 0;
                     int ab = 0;
                     int yy = 0;
@@ -118,7 +118,7 @@ namespace CameraS88
                             byte cr = cp.GetPixelIndex(tt + 0);
                             byte cg = cp.GetPixelIndex(tt + 1);
                             byte cb = cp.GetPixelIndex(tt + 2);
-                            ah += intABS(tr - cr);
+                            ar += intABS(tr - cr);
                             ag += intABS(tg - cg);
                             ab += intABS(tb - cb);
                             tt += 3;
@@ -128,7 +128,7 @@ namespace CameraS88
                     // Sum over size*size pixels and three channels. For size 16 (256 pixels), >> 8
                     // gives the mean and /3 the per-channel mean, 0..255. Size 8 tops out at
                     // (3*64*255 >> 8) / 3 = 63.
-                    outTable[index].Difference = ((ah + ag + ab) >> 8) / 3;
+                    outTable[index].Difference = ((ar + ag + ab) >> 8) / 3;
                     index++;
                     ty += 3 * inNSize;
                 }
@@ -158,7 +158,7 @@ namespace CameraS88
                 int ty = y * inNSize * inTemplateImage.Width * 3;
                 for (int x = 0; x < siz_x; x++)
                 {
-                    int ah = 0;
+                    int ar = 0;
                     int yy = 0;
                     for (int py = 0; py < inNSize; py++)
                     {
@@ -169,14 +169,14 @@ namespace CameraS88
                             // three bytes carry the same gray value.
                             byte tr = tp.GetPixelIndex(tt + 0);
                             byte cr = cp.GetPixelIndex(tt + 0);
-                            ah += intABS(tr - cr);
+                            ar += intABS(tr - cr);
                             tt += 3;
                         }
                         yy += tsy;
                     }
                     // For size 16 this is the mean absolute difference; other sizes scale it by
                     // size*size/256.
-                    outTable[index].Difference = ah >> 8;
+                    outTable[index].Difference = ar >> 8;
                     index++;
                     ty += 3 * inNSize;
                 }

@@ -232,7 +232,7 @@ namespace CameraS88
                 XImages.ImageProcessing(ref videoFrame, ConfigApp.UseMonochrome);
 
 
-                Graphics sw = Graphics.FromImage(originalFrame);
+                Graphics canvas = Graphics.FromImage(originalFrame);
 
                 // Matching only runs when the dictionary and the frame have the same size. A
                 // camera or resolution change therefore stops detection until a new dictionary is
@@ -253,12 +253,12 @@ namespace CameraS88
                         XImages.MatchingColor(DicImage, videoFrame, MatchingSize, ref MatchingTable);
                     }
 
-                    XImages.DrawMatchedAreas(sw, ConfigApp.MatchingThreshold, videoFrame.Width, videoFrame.Height, MatchingSize, ref MatchingTable);
+                    XImages.DrawMatchedAreas(canvas, ConfigApp.MatchingThreshold, videoFrame.Width, videoFrame.Height, MatchingSize, ref MatchingTable);
                     // CheckItems only sets the items' Changed and Status fields. The timer on the
                     // UI thread picks up these changes and sends them.
                     S88List.CheckItems(ConfigApp.BlockThreshold, videoFrame.Width, MatchingSize, ref MatchingTable);
                 }
-                sw.Dispose();
+                canvas.Dispose();
                 videoFrame.Dispose();
 
                 // The PictureBox is set on the UI thread, which also releases the frame shown before.
@@ -597,14 +597,14 @@ namespace CameraS88
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
-            Graphics sw = e.Graphics;
+            Graphics canvas = e.Graphics;
 
             if (pictureBox1.Image == null)
             {
                 return;
             }
 
-            S88List.DrawItems(sw);
+            S88List.DrawItems(canvas);
 
 
             // マウスドラッグ中の理想線
@@ -629,7 +629,7 @@ namespace CameraS88
                     startY = Temp;
                 }
 
-                sw.DrawRectangle(Pens.Red, startX, startY, endX - startX, endY - startY);
+                canvas.DrawRectangle(Pens.Red, startX, startY, endX - startX, endY - startY);
             }
         }
     }

@@ -19,22 +19,22 @@ namespace CameraS88
                 get { return m_status; }
                 set { m_status = value; }
             }
-            public RemoteObjectEventArg(int tmpAddress, int tmpStatus)
+            public RemoteObjectEventArg(int inAddress, int inStatus)
             {
-                this.m_address = tmpAddress;
-                this.m_status = tmpStatus;
+                this.m_address = inAddress;
+                this.m_status = inStatus;
             }
         }
 
         public delegate void CallEventHandler(RemoteObjectEventArg e);
         public event CallEventHandler OnTrance;
 
-        public void DataTrance(int tmpAddress, int tmpStatus)
+        public void DataTrance(int inAddress, int inStatus)
         {
             // With no subscriber the values are dropped; subscribed handlers run synchronously on
             // the thread that called DataTrance.
             if (OnTrance != null)
-                OnTrance(new RemoteObjectEventArg(tmpAddress, tmpStatus));
+                OnTrance(new RemoteObjectEventArg(inAddress, inStatus));
         }
         /// <summary>
         /// Returning null gives an infinite lease, so Remoting never disconnects this object while
